@@ -124,6 +124,7 @@ public static class Host
         Script<change_tyres>().Cartyres = new GameObject[4];
         Get("RCC_CAM").AddComponent<camrotation>();
         Place(Script<rotating>(), 50);
+        Place(Script<check_point>(), 100);
         Place(Script<taffic_cube_in>(), 200);
         Place(Script<OverallTRAFFIC>(), 300);
         Place(Script<Move_Cars>("chlnywaligari"), 300).speed = 2;
