@@ -81,14 +81,13 @@ public class GUIManager : MonoBehaviour {
                 print("Black");
                 break;
             case 5:
-                car_body.GetComponent<MeshRenderer>().material.color = green.GetComponent<Image>().color;
                 break;
 
         }
 
         print(PlayerPrefs.GetInt("Colors"));
-        // This second pass runs after the first and wins where they differ: code 5 leaves the
-        // first pass's green in place and code 6 is green only here.
+        // This second pass runs after the first: code 5 leaves the material colour as it is, and
+        // code 6 is green only here.
         switch (PlayerPrefs.GetInt("Colors"))
         {
             case 1:
