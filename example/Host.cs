@@ -122,6 +122,7 @@ public static class Host
         holder.SetActive(false);
         Script<GUIManager>().cars = Enumerable.Range(1, 5).Select(n => Prefab(holder, "car" + n)).ToArray();
         Script<change_tyres>().Cartyres = new GameObject[4];
+        Get("CarPos").transform.position = new Vector3(0, 0, 10);
         Get("RCC_CAM").AddComponent<camrotation>();
         Place(Script<rotating>(), 50);
         Place(Script<check_point>(), 100);

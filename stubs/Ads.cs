@@ -1,6 +1,7 @@
 // Stand-ins for the ad services (AdMob, Unity Ads, Heyzap, StartApp), not the services: an ad loads
 // at once and stays ready until shown; showing one prints a line and needs a new load. A rewarded
-// video is watched to the end. Banners print when shown or removed under their tag.
+// video is watched to the end. A banner prints when shown, and when one shown under its tag is
+// removed.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -63,7 +64,8 @@ namespace admob
 
         public void showNativeBannerRelative(AdSize size, int position, int offset, string unit, string tag)
         {
-            if (banners.Add(tag)) Engine.Say("banner shown: " + tag);
+            banners.Add(tag);
+            Engine.Say("banner shown: " + tag);
         }
 
         public void removeNativeBanner(string tag)

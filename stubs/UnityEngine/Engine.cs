@@ -44,7 +44,7 @@ namespace UnityEngine
 
         public static void Wait(float seconds)
         {
-            for (int i = (int)Math.Round(seconds / frame); i > 0 && !quit; i--) Step(Frame);
+            for (int i = (int)Math.Round(seconds / frame); i > 0; i--) Step(Frame);
         }
 
         public static void Tap(GameObject target, string method, object argument) => Step(() => target.SendMessage(method, argument));
