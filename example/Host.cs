@@ -31,35 +31,43 @@ public static class Host
     public static void Do(string line)
     {
         var words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
-        if (words.Length < 2)
+        float seconds = 0;
+        if (words.Length < 2 || words[0] == "wait" && !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
         {
             Console.Error.WriteLine("input: OBJECT METHOD [ARGUMENT], wait SECONDS, enter OBJECT or show OBJECT");
             return;
         }
-        var target = GameObject.Find(words[0] is "enter" ? words[1] : words[0]);
         switch (words[0])
         {
             case "wait":
-                Engine.Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
+                Engine.Wait(seconds);
                 break;
             case "show":
-                Show(Lookup(words[1]), words[1]);
+                Show(words[1]);
                 break;
             case "enter":
-                var car = GameObject.FindWithTag("Player");
-                if (car == null || target == null)
-                {
-                    Console.Error.WriteLine("no car or no active " + words[1]);
-                    break;
-                }
-                car.transform.position = target.transform.position;
-                Engine.Tap(target, "OnTriggerEnter", car.GetComponent<Collider>());
+                Enter(words[1]);
                 break;
             default:
+                var target = GameObject.Find(words[0]);
                 if (target == null) Console.Error.WriteLine("no active " + words[0]);
                 else Engine.Tap(target, words[1], words.Length > 2 ? words[2] : null);
                 break;
         }
+    }
+
+    /// <summary>The player's car drives into the trigger: it moves there and the trigger gets its collider.</summary>
+    static void Enter(string name)
+    {
+        var car = GameObject.FindWithTag("Player");
+        var trigger = GameObject.Find(name);
+        if (car == null || trigger == null)
+        {
+            Console.Error.WriteLine("no car or no active " + name);
+            return;
+        }
+        car.transform.position = trigger.transform.position;
+        Engine.Tap(trigger, "OnTriggerEnter", car.GetComponent<Collider>());
     }
 
     /// <summary>The object of that name in the loaded scene, shown or hidden.</summary>
@@ -68,8 +76,9 @@ public static class Host
     static IEnumerable<GameObject> All(IEnumerable<GameObject> objects) =>
         objects.SelectMany(o => All(o.transform.Cast<Transform>().Select(t => t.gameObject)).Prepend(o));
 
-    static void Show(GameObject o, string name)
+    static void Show(string name)
     {
+        var o = Lookup(name);
         if (o == null)
         {
             Console.WriteLine(name + ": no such object");

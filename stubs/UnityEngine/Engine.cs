@@ -142,6 +142,7 @@ namespace UnityEngine
         internal static IEnumerable<MonoBehaviour> Scripts(GameObject root) =>
             Tree(root).SelectMany(o => o.components.OfType<MonoBehaviour>());
 
+        /// <summary>Whether the object belongs to the loaded scene, once that is built.</summary>
         internal static bool InScene(GameObject o)
         {
             while (o.transform.parent != null) o = o.transform.parent.gameObject;
