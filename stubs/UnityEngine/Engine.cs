@@ -64,8 +64,7 @@ namespace UnityEngine
                 scenes[index].build();
                 building = false;
                 Say("loaded " + SceneName);
-                foreach (var script in roots.ToList().SelectMany(Scripts))
-                    if (script.gameObject.activeInHierarchy) Awake(script);
+                foreach (var root in roots.ToList()) AwakeActive(root);
             }
             busy = false;
         }
@@ -109,11 +108,14 @@ namespace UnityEngine
             routines.Add((script, routine, now + ((routine.Current as WaitForSeconds)?.seconds ?? 0), frames));
         }
 
-        internal static void Awake(MonoBehaviour script)
+        /// <summary>Awake, once, for each script under root whose object is active in the hierarchy.</summary>
+        internal static void AwakeActive(GameObject root)
         {
-            if (script.awoken) return;
-            script.awoken = true;
-            Call(script, "Awake");
+            foreach (var script in Scripts(root).Where(s => s.gameObject.activeInHierarchy && !s.awoken))
+            {
+                script.awoken = true;
+                Call(script, "Awake");
+            }
         }
 
         /// <summary>Calls a message by name, public or private, also in a base class; false if none has it.</summary>

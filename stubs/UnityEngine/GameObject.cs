@@ -19,8 +19,7 @@ namespace UnityEngine
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             Engine.roots.Add(copy);
-            if (copy.activeInHierarchy)
-                foreach (var script in Engine.Scripts(copy)) Engine.Awake(script);
+            Engine.AwakeActive(copy);
             return copy;
         }
     }
@@ -49,8 +48,7 @@ namespace UnityEngine
             active = value;
             if (!Engine.InScene(this)) return;
             Engine.Say(name + (value ? " shown" : " hidden"));
-            if (activeInHierarchy)
-                foreach (var script in Engine.Scripts(this).Where(s => s.gameObject.activeInHierarchy)) Engine.Awake(script);
+            Engine.AwakeActive(this);
         }
 
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
