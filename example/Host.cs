@@ -76,9 +76,10 @@ public static class Host
     static IEnumerable<GameObject> All(IEnumerable<GameObject> objects) =>
         objects.SelectMany(o => All(o.transform.Cast<Transform>().Select(t => t.gameObject)).Prepend(o));
 
+    /// <summary>Prints the shown object of that name, as GameObject.Find finds it, else a hidden one.</summary>
     static void Show(string name)
     {
-        var o = Lookup(name);
+        var o = GameObject.Find(name) ?? Lookup(name);
         if (o == null)
         {
             Console.WriteLine(name + ": no such object");

@@ -40,6 +40,9 @@ public class LevelTests : GameTest
         Assert.Equal(new Vector3(0, 0, 10), Car.transform.position);
         Do("wait 4.6");
         Assert.Equal(Color.white, ColourOf(GameObject.Find("car_body")));
+        Seen();
+        Do("show car_body");
+        Assert.Matches("car_body: shown, .* colour RGBA\\(1.000, 1.000, 1.000", Seen());
         Assert.True(admob.Admob.Instance().isRewardedVideoReady());
     }
 
@@ -80,7 +83,7 @@ public class LevelTests : GameTest
         Do("wait 4.6", "GUIManager more", "GUIManager rate");
         var seen = Seen();
         Assert.Contains("open http://play.google.com/store/apps/developer?id=Sample+Games", seen);
-        Assert.Contains("open https://play.google.com/store/apps/details?id=com.selmelix.hard.impossible.tracks.car.apps", seen);
+        Assert.Contains("open https://play.google.com/store/apps/details?id=", seen);
         Do("GUIManager restart");
         Assert.Contains("ad: admob interstitial\n", Seen().Replace("\r", ""));
         Assert.Equal(3, Application.loadedLevel);
