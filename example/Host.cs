@@ -71,10 +71,8 @@ public static class Host
     }
 
     /// <summary>The object of that name in the loaded scene, shown or hidden.</summary>
-    public static GameObject Lookup(string name) => All(SceneManager.GetActiveScene().GetRootGameObjects()).FirstOrDefault(o => o.name == name);
-
-    static IEnumerable<GameObject> All(IEnumerable<GameObject> objects) =>
-        objects.SelectMany(o => All(o.transform.Cast<Transform>().Select(t => t.gameObject)).Prepend(o));
+    public static GameObject Lookup(string name) =>
+        SceneManager.GetActiveScene().GetRootGameObjects().SelectMany(Engine.Tree).FirstOrDefault(o => o.name == name);
 
     /// <summary>Prints the shown object of that name, as GameObject.Find finds it, else a hidden one.</summary>
     static void Show(string name)

@@ -138,7 +138,7 @@ namespace UnityEngine
             return false;
         }
 
-        internal static IEnumerable<GameObject> Tree(GameObject root) =>
+        public static IEnumerable<GameObject> Tree(GameObject root) =>
             root.transform.children.ToList().SelectMany(child => Tree(child.gameObject)).Prepend(root);
 
         internal static IEnumerable<MonoBehaviour> Scripts(GameObject root) =>
