@@ -298,6 +298,7 @@ public class GUIManager : MonoBehaviour {
         setting_panel.SetActive(false);
         Admob.Instance().removeNativeBanner("play_1");
         pausepanel.SetActive(false);
+        CancelInvoke("pausekrdobhai");
         Time.timeScale = 1;
     }
 

@@ -46,6 +46,10 @@ public class change_tyres : MonoBehaviour
         print(PlayerPrefs.GetInt("CarSelection_No"));
 
 
+        // While no car is shown, such as during the garage's staged reveal, Find returns null and
+        // there are no tyres to paint yet.
+        if (System.Array.IndexOf(Cartyres, null) >= 0) return;
+
         // A "Rim" value outside 1 to 5 (including 0 when never set) falls to default and leaves
         // the current tyre textures as they are.
         switch (PlayerPrefs.GetInt("Rim"))

@@ -137,8 +137,11 @@ public class GarageTests : GameTest
     public void RimPutsThatTextureOfTheSelectedCarOnTheShownTyres()
     {
         PlayerPrefs.SetInt("Rim", 3);
+        var log = new System.IO.StringWriter();
+        System.Console.SetError(log);
         Load(1);
         Do("wait 5.2", "carselection car4_click", "wait 0.1");
+        Assert.DoesNotContain("error:", log.ToString());
         Assert.Equal("car4_rims3", GameObject.Find("tyre2").GetComponent<MeshRenderer>().material.mainTexture.name);
         Assert.Equal("car1_rims3", O("tyre2").GetComponent<MeshRenderer>().material.mainTexture.name);
     }

@@ -74,6 +74,8 @@ public class LevelTests : GameTest
         Assert.False(Shown("setting_panel"));
         Do("GUIManager setting", "GUIManager resume");
         Assert.Equal((false, false, 1f), (Shown("pausepanel"), Shown("setting_panel"), Time.timeScale));
+        Do("GUIManager pause", "wait 1", "GUIManager resume", "wait 1");
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]

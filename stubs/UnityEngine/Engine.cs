@@ -94,6 +94,8 @@ namespace UnityEngine
 
         internal static void Invoke(MonoBehaviour script, string method, float delay) => timers.Add((script, method, now + delay));
 
+        internal static void CancelInvoke(MonoBehaviour script, string method) => timers.RemoveAll(t => t.script == script && t.method == method);
+
         internal static void Run(MonoBehaviour script, IEnumerator routine)
         {
             try

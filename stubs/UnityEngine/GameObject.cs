@@ -147,6 +147,8 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time);
 
+        public void CancelInvoke(string methodName) => Engine.CancelInvoke(this, methodName);
+
         public void StartCoroutine(IEnumerator routine) => Engine.Run(this, routine);
 
         public static void print(object message) => Debug.Log(message);
