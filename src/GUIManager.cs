@@ -49,7 +49,7 @@ public class GUIManager : MonoBehaviour {
         StartApp.StartAppWrapper.loadAd();
         Admob.Instance().loadRewardedVideo("YOUR_ADMOB_REWARDED_ID");
         Admob.Instance().rewardedVideoEventHandler += onRewardedVideoEvent;
-        Heyzap.HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID", 0);
+        Heyzap.HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID", Heyzap.HeyzapAds.FLAG_NO_OPTIONS);
         Heyzap.HZInterstitialAd.fetch();
 
         music.SetActive(true);
