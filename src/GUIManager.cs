@@ -325,14 +325,13 @@ public class GUIManager : MonoBehaviour {
     }
     void onRewardedVideoEvent(string eventName, string msg)
     {
-        Admob admob = Admob.Instance();
         // Only the onRewarded event grants the checkpoint continue; the next rewarded video is
         // loaded right after the reward is given.
         if (eventName == AdmobEvent.onRewarded)
         {
             continue_checkpoint = true;
             watch_video = true;
-            admob.loadRewardedVideo("YOUR_ADMOB_REWARDED_ID");
+            Admob.Instance().loadRewardedVideo("YOUR_ADMOB_REWARDED_ID");
         }
         Debug.Log("handler onRewardedVideoEvent---" + eventName + "   " + msg);
     }
