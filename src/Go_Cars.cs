@@ -19,7 +19,7 @@ public class Go_Cars : MonoBehaviour {
     {
         rotatebhai = false;
         tick_sound.SetActive(false);
-        green1.SetActive(false); ;
+        green1.SetActive(false);
         green2.SetActive(false);
         green3.SetActive(false);
         red1.SetActive(true);
